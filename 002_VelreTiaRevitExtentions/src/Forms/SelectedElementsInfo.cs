@@ -1,0 +1,77 @@
+using Autodesk.Revit.DB;
+
+namespace VelreTia.Revit.Extentions.Forms;
+
+/// <summary>
+/// Record of one selected element, kept so it can be placed or restored later. Every value stays
+/// writable after construction, so holders may update it in place.
+/// </summary>
+public class SelectedElementsInfo
+{
+    private ElementId _id;
+    private XYZ _insertionPoint;
+    private Element _host;
+    /// <summary>
+    /// Null when not recorded, as with the three-argument constructor.
+    /// </summary>
+    private XYZ? _facingOrientation;
+    private XYZ? _handOrientation;
+    private double _rotation;
+
+    public XYZ? HandOrientation
+    {
+        get => _handOrientation;
+        set => _handOrientation = value;
+    }
+
+    public XYZ? FacingOrientation
+    {
+        get => _facingOrientation;
+        set => _facingOrientation = value;
+    }
+
+    public double Rotation
+    {
+        get => _rotation;
+        set => _rotation = value;
+    }
+
+    public Element Host
+    {
+        get => _host;
+        set => _host = value;
+    }
+
+    /// <summary>
+    /// Leaves facing and hand orientations null and rotation at 0, so callers must check for null
+    /// before using either orientation.
+    /// </summary>
+    public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host)
+    {
+        _id = id;
+        _insertionPoint = insertionPoint;
+        _host = host;
+    }
+
+    public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host, XYZ? facing, double rotation, XYZ? handOrientation)
+    {
+        _id = id;
+        _insertionPoint = insertionPoint;
+        _host = host;
+        _facingOrientation = facing;
+        _rotation = rotation;
+        _handOrientation = handOrientation;
+    }
+
+    public XYZ InsertionPoint
+    {
+        get => _insertionPoint;
+        set => _insertionPoint = value;
+    }
+
+    public ElementId Id
+    {
+        get => _id;
+        set => _id = value;
+    }
+}

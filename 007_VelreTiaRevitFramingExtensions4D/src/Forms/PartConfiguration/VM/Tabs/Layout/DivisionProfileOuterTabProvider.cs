@@ -1,0 +1,29 @@
+using VelreTia.Revit.FramingExtensions4D.Classes.Utils;
+using VelreTia.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using VelreTia.Wpf.Styles.Elements;
+
+namespace VelreTia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+  /// <summary>
+  /// Division profile tab for outer sheathing. It uses the same layout images as the other
+  /// outer-sheathing layout tabs.
+  /// </summary>
+  public class DivisionProfileOuterTabProvider : MouseMoveChangeImageTabBase
+  {
+    public DivisionProfileOuterTabProvider()
+    {
+      TAG = "DivisionProfileTab";
+
+      DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+
+      BaseImagePath = @"pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\";
+      BaseImageName = "Sheathing_LayoutTree_Tab2";
+
+      SetDefaultImages();
+    }
+    
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+  }
+}
