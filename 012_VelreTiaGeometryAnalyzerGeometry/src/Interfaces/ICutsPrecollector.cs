@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using VelreTia.GeometryAnalyzer.Models;
+
+namespace VelreTia.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    /// <summary>
+    /// Gathers the cuts that may apply to a parsed element from its faces.
+    /// </summary>
+    public interface ICutsPrecollector
+    {
+        List<CutInfo> CollectPossibleCuts(IParsedElement parsedElement, List<FaceInfo> allFacesCur);
+    }
+}
