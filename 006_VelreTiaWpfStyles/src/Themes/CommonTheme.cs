@@ -1,0 +1,9 @@
+namespace VelreTia.Wpf.Styles
+{
+    /// <summary>
+    /// The resources shared by every theme.
+    /// </summary>
+    public class CommonTheme : IThemeResources
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace VelreTia.Wpf.Styles
+{
+    /// <summary>
+    /// The resources of one theme.
+    /// </summary>
+    public interface IThemeResources
+    {
+    }
+}

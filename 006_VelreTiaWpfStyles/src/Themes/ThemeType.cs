@@ -1,0 +1,8 @@
+namespace VelreTia.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}
