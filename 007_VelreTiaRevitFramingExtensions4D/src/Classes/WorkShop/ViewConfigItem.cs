@@ -1,10 +1,7 @@
 using System.Text;
 using System.Xml.Serialization;
 using Autodesk.Revit.DB;
-using VelreTia.ElementUtils.UnitUtilities;
 using VelreTia.ElementUtils;
-using VelreTia.BimTreeCore;
-using VelreTia.BimCore;
 
 namespace VelreTia.Revit.FramingExtensions4D.Classes.WorkShop
 {

@@ -2,6 +2,7 @@ using System.Linq;
 using Autodesk.Revit.DB;
 using System.Windows;
 using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 using VelreTia.CommonControls.UI;
 using VelreTia.CommonControls.UI.DisplayModel;
 using VelreTia.Revit.FramingDimensioning.BusinessLogic.Model.Rule;

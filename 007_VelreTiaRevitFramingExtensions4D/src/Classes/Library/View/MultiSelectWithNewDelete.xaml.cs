@@ -1,4 +1,3 @@
-using VelreTia.CommonControls.Dialogs;
 using System.Windows;
 using System.Windows.Controls;
 

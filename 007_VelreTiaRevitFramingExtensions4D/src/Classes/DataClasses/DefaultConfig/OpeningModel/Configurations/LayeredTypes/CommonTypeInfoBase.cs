@@ -1,0 +1,13 @@
+namespace VelreTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
+
+/// <summary>
+/// A type's identity and size.
+/// </summary>
+public class CommonTypeInfoBase
+{
+    public string TypeName { get; set; }
+    public string TypeFamilyName { get; set; }
+    public string TypeUID { get; set; }
+    public double Width { get; set; }
+    public double Depth { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace VelreTia.Revit.FramingExtensions4D.Forms.RP
+{
+    /// <summary>
+    /// One parameter of a settings rule.
+    /// </summary>
+    public class RuleParameterExtended
+    {
+    }
+}

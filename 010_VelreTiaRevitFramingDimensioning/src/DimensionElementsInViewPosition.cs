@@ -1,0 +1,11 @@
+namespace VelreTia.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model;
+
+/// <summary>
+/// Where elements stand in a view: in front, at the back or at the side.
+/// </summary>
+public enum DimensionElementsInViewPosition
+{
+	Front,
+	Back,
+	Side
+}
