@@ -73,6 +73,10 @@ namespace VelreTia.Tests
             Assert.Equal("walls", read.Name);
             Assert.Equal([1, 2], read.Values);
             Assert.Null(ApplicationData.DeserializeXml(typeof(Settings), "missing.xml"));
+
+            File.WriteAllText(ApplicationData.GetFilePath("settings.xml"), "not xml");
+            Assert.Null(ApplicationData.DeserializeXml(typeof(Settings), "settings.xml", true));
+            Assert.ThrowsAny<InvalidOperationException>(() => ApplicationData.DeserializeXml(typeof(Settings), "settings.xml"));
         }
 
         [Fact]
