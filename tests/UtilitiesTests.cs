@@ -59,6 +59,18 @@ namespace VelreTia.Tests
             Assert.False(File.Exists(indexed));
         }
 
+        [Fact]
+        public void ApplicationData_GetFileNameInFolderCreatesTheSubfolderAndIndexesInsideIt()
+        {
+            string folder = Path.Combine(ApplicationData.GetApplicationData(), "in-folder");
+            Directory.CreateDirectory(folder);
+            string path = ApplicationData.GetFileNameInFolder("sub\\a.xml", folder, ApplicationData.FileExistsAction.None);
+            Assert.True(Directory.Exists(folder + "\\sub"));
+
+            File.WriteAllText(path, "taken");
+            Assert.Equal(folder + "\\sub\\a1.xml", ApplicationData.GetFileNameInFolder("sub\\a.xml", folder, ApplicationData.FileExistsAction.AddIndex));
+        }
+
         public class Settings
         {
             public string Name { get; set; }

@@ -271,9 +271,8 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
          // The roof ridge node reuses the floor ridge caption.
          fi.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
 
-         // Prefix example: the WindowFraming default key becomes "RoofpackUri…" only if its
-         // default was a URI. With the shown defaults, DoorFraming "DoorFraming" becomes
-         // "RoofDoorFraming".
+         // Prefix example: the WindowFraming default key "OpeningFrame" becomes
+         // "RoofOpeningFrame", and DoorFraming "DoorFraming" becomes "RoofDoorFraming".
          var addBefore = "Roof";
          fi.WallFraming.PreviewResourceImage = addBefore + fi.WallFraming.PreviewResourceImage;
          fi.WindowFraming.PreviewResourceImage = addBefore + fi.WindowFraming.PreviewResourceImage;
@@ -724,7 +723,7 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
       public TreeNodeInfoVM WallFraming { get => _wallFraming;
          set => _wallFraming = value; }
       TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
-      "pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+      "pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "OpeningFrame");
 
       public TreeNodeInfoVM WindowFraming { get => _windowFraming;
          set => _windowFraming = value; }

@@ -250,7 +250,7 @@ namespace VelreTia.Utilities.AppDomainUtils
             string Folder1 = Folder;
             // C:\\Users\\username\\AppData\\Roaming\\PelreLiaH82\\Tools4RevitBidToolSettings.xml
             string sIsolatedStorageFileName;
-            if (!System.IO.Directory.Exists(Folder1))
+            if (!System.IO.Directory.Exists(Folder1 + "\\" + Path.GetDirectoryName(FileName)))
             {
                 string[] FoldersName = FileName.Split('\\');
                 string currentFolder = Folder;
@@ -284,7 +284,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                             do
                             {
                                 string name = Path.GetFileNameWithoutExtension(FileName) + iCount + Path.GetExtension(FileName);
-                                sIsolatedStorageFileName = Path.Combine(Folder, name);
+                                sIsolatedStorageFileName = Folder + "\\" + Path.Combine(Path.GetDirectoryName(FileName), name);
                                 iCount++;
                             } while (File.Exists(sIsolatedStorageFileName));
                         }
@@ -294,7 +294,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                         do
                         {
                             string name = Path.GetFileNameWithoutExtension(FileName) + iCount + Path.GetExtension(FileName);
-                            sIsolatedStorageFileName = Path.Combine(Folder, name);
+                            sIsolatedStorageFileName = Folder + "\\" + Path.Combine(Path.GetDirectoryName(FileName), name);
                             iCount++;
                         } while (File.Exists(sIsolatedStorageFileName));
                         break;
@@ -381,7 +381,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                             do
                             {
                                 string name = Path.GetFileNameWithoutExtension(FileName) + iCount + Path.GetExtension(FileName);
-                                sIsolatedStorageFileName = Path.Combine(Folder, name);
+                                sIsolatedStorageFileName = Folder + "\\" + Path.Combine(Path.GetDirectoryName(FileName), name);
                                 iCount++;
                             } while (File.Exists(sIsolatedStorageFileName));
                         }
@@ -391,7 +391,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                         do
                         {
                             string name = Path.GetFileNameWithoutExtension(FileName) + iCount + Path.GetExtension(FileName);
-                            sIsolatedStorageFileName = Path.Combine(Folder, name);
+                            sIsolatedStorageFileName = Folder + "\\" + Path.Combine(Path.GetDirectoryName(FileName), name);
                             iCount++;
                         } while (File.Exists(sIsolatedStorageFileName));
                         break;
@@ -497,7 +497,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                             do
                             {
                                 string name = Path.GetFileNameWithoutExtension(FileName) + iCount + Path.GetExtension(FileName);
-                                sIsolatedStorageFileName = Path.Combine(folder, name);
+                                sIsolatedStorageFileName = folder + "\\" + Path.Combine(Path.GetDirectoryName(FileName), name);
                                 iCount++;
                             } while (File.Exists(sIsolatedStorageFileName));
                         }
@@ -507,7 +507,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                         do
                         {
                             string name = Path.GetFileNameWithoutExtension(FileName) + iCount + Path.GetExtension(FileName);
-                            sIsolatedStorageFileName = Path.Combine(folder, name);
+                            sIsolatedStorageFileName = folder + "\\" + Path.Combine(Path.GetDirectoryName(FileName), name);
                             iCount++;
                         } while (File.Exists(sIsolatedStorageFileName));
                         break;
@@ -657,10 +657,10 @@ namespace VelreTia.Utilities.AppDomainUtils
             try
             {
                 string current = GetFileName(pathOld, false);
-                // The target is deleted first so File.Copy, which does not overwrite, can succeed.
+                // File.Copy overwrites the target, so a failed copy leaves both files as they were.
                 // Any failure is ignored, so the old file may remain.
-                string New = GetFileName(pathNew, true);
-                File.Copy(current, New);
+                string New = GetFileName(pathNew, false);
+                File.Copy(current, New, true);
                 File.Delete(current);
             }
             catch (Exception exception)

@@ -206,9 +206,8 @@ namespace VelreTia.Utilities.AppDomainUtils
             try
             {
                 var helpUrl = GetHelpUrl();
-                // GetHelpUrl defaults to an empty string, so this check never blocks; an unset URL
-                // is still passed to OpenLink.
-                if (helpUrl != null)
+                // GetHelpUrl defaults to an empty string, so an unset URL is skipped.
+                if (!string.IsNullOrEmpty(helpUrl))
                 {
                     VelreTia.Utilities.WebUtils.HttpLinkLauncher.OpenLink(helpUrl);
                 }

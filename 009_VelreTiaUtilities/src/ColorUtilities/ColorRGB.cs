@@ -98,7 +98,7 @@ namespace VelreTia.Utilities.ColorUtilities
 				m = L + L - v;
 				sv = (v - m ) / v;
 				// Hue is scaled to six sextants of 60 degrees each. H = 1.0 gives sextant 6, which
-				// no case handles, so the result becomes grey at L.
+				// is handled as sextant 0, the same red as H = 0.
 				H *= 6.0;
 				sextant = (int)H;
 				// fract is the position inside the sextant; for H = 0.25, H*6 = 1.5, so sextant 1
@@ -110,6 +110,7 @@ namespace VelreTia.Utilities.ColorUtilities
 				switch (sextant)
 				{
 					case 0:
+					case 6:
 						r = v;
 						g = mid1;
 						b = m;

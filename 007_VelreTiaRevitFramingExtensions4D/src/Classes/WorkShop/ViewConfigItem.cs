@@ -8,8 +8,8 @@ namespace VelreTia.Revit.FramingExtensions4D.Classes.WorkShop
     public class ViewConfigItem
     {
         /// <summary>
-        /// Returns false only when the final name differs from prefix plus requested name and no
-        /// exception escaped; a null view, blank combined name or any thrown error returns true.
+        /// Returns false when the final name differs from prefix plus requested name, also when setting
+        /// it throws; a null view, blank combined name or any other thrown error returns true.
         /// </summary>
         public bool SetViewName(Autodesk.Revit.DB.View? view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -56,7 +56,7 @@ namespace VelreTia.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);
+                        try { view.SetViewName(viewNamePrefix + name); } catch { }
                     }
                     // Checked against the requested name even after retries, so a numbered
                     // alternative that was applied still counts as failure.
