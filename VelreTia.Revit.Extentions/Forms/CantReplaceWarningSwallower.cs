@@ -13,10 +13,10 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        IList<FailureMessageAccessor> fML = failuresAccessor.GetFailureMessages();
-        foreach (FailureMessageAccessor failureMA in fML)
+        IList<FailureMessageAccessor> failureMessages = failuresAccessor.GetFailureMessages();
+        foreach (FailureMessageAccessor failureMessage in failureMessages)
         {
-            if (failuresAccessor.GetAttemptedResolutionTypes(failureMA).Count >= 3)
+            if (failuresAccessor.GetAttemptedResolutionTypes(failureMessage).Count >= 3)
             {
                 // If three resolutions have been tried already, 
                 // fail the transaction
@@ -27,7 +27,7 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 
             // Checked after the attempt count, so a CannotMakeTypeCB failure already tried three
             // times shows the dialog before rolling back.
-            if (failureMA.GetFailureDefinitionId() == BuiltInFailures.FamilyFailures.CannotMakeTypeCB)
+            if (failureMessage.GetFailureDefinitionId() == BuiltInFailures.FamilyFailures.CannotMakeTypeCB)
             {
                 return FailureProcessingResult.ProceedWithRollBack;
             }

@@ -421,7 +421,6 @@ namespace VelreTia.Utilities.AppDomainUtils
             string applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string toolSubProductFolderName = Path.Combine(productFolder, subProductFolder);
             string folderPath = Path.Combine(applicationDataPath, toolSubProductFolderName);
-            string Folder;
             if (!System.IO.Directory.Exists(folderPath))
             {
                 string[] foldersName = toolSubProductFolderName.Split('\\');
@@ -436,8 +435,8 @@ namespace VelreTia.Utilities.AppDomainUtils
                 }
             }
             // Delete ensures the serializer writes a fresh file rather than reusing the old one.
-            Folder = GetFullPath(folderPath, sFileName, FileExistsAction.Delete);
-            SerializationUtils.Serializer.SerializeXml(oSerializationObject, Folder);
+            string fullPath = GetFullPath(folderPath, sFileName, FileExistsAction.Delete);
+            SerializationUtils.Serializer.SerializeXml(oSerializationObject, fullPath);
         }
         /// <summary>
         /// Delete file from the product folder in the application data
@@ -460,16 +459,15 @@ namespace VelreTia.Utilities.AppDomainUtils
         public static object DeserializeXml(Type oSerializationClass, string sFileName, string productFolder, string subProductFolder)
         {
             string toolSubProductFolderName = Path.Combine(productFolder, subProductFolder);
-            string folder1 = GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), toolSubProductFolderName), sFileName, FileExistsAction.None);
-            if (File.Exists(folder1))
-                return SerializationUtils.Serializer.DeserializeXml(oSerializationClass, folder1, false, false);
+            string fullPath = GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), toolSubProductFolderName), sFileName, FileExistsAction.None);
+            if (File.Exists(fullPath))
+                return SerializationUtils.Serializer.DeserializeXml(oSerializationClass, fullPath, false, false);
             return null;
         }
         public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
         {
             string toolSubProductFolderName = Path.Combine(productFolder, subProductFolder);
-            string folder1 = GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), toolSubProductFolderName), sFileName, FileExistsAction.None);
-            return folder1;
+            return GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), toolSubProductFolderName), sFileName, FileExistsAction.None);
         }
 
         /// <summary>
@@ -683,14 +681,14 @@ namespace VelreTia.Utilities.AppDomainUtils
             {
                 try
                 {
-                    string directory = FileNameUtils.GetFileTempName(fullPath);
+                    string tempFileName = FileNameUtils.GetFileTempName(fullPath);
                     DateTime lastWrite = FileInfoUtils.GetLastWriteTime(fullPath);
                     DateTime creation = FileInfoUtils.GetCreationTime(fullPath);
-                    SerializationUtils.Serializer.SerializeXml(oSerializationObject, directory);
-                    FileInfoUtils.SetCreationTime(directory, creation);
-                    FileInfoUtils.SetLastWriteTime(directory, lastWrite);
-                    VelreTia.Utilities.InputOutputUtilities.CopyFile(directory, fullPath);
-                    VelreTia.Utilities.InputOutputUtilities.DeleteFile(directory);
+                    SerializationUtils.Serializer.SerializeXml(oSerializationObject, tempFileName);
+                    FileInfoUtils.SetCreationTime(tempFileName, creation);
+                    FileInfoUtils.SetLastWriteTime(tempFileName, lastWrite);
+                    VelreTia.Utilities.InputOutputUtilities.CopyFile(tempFileName, fullPath);
+                    VelreTia.Utilities.InputOutputUtilities.DeleteFile(tempFileName);
                 }
                 catch 
                 {
@@ -723,12 +721,12 @@ namespace VelreTia.Utilities.AppDomainUtils
         {
             // The destination is cleared first. On failure an empty string is returned, not an
             // exception.
-            string directory = ApplicationData.GetFileName(destinationFileName, true);
+            string destinationFullFileName = ApplicationData.GetFileName(destinationFileName, true);
 
             try
             {
-                File.Copy(sourceFullFileName, directory);
-                return directory;
+                File.Copy(sourceFullFileName, destinationFullFileName);
+                return destinationFullFileName;
             }
             catch { }
             return string.Empty;

@@ -102,11 +102,11 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             SizeChangedEventArgs e)
         {
             var width = e.NewSize.Width;
-            var wo = e.PreviousSize.Width;
+            var previousWidth = e.PreviousSize.Width;
 
             // Skips the initial layout pass, where the previous width is 0, and captures the real
             // expanded width only once.
-            if ((_widthOnStart == 0) && (wo != 0))
+            if ((_widthOnStart == 0) && (previousWidth != 0))
             {
                 _widthOnStart = width;
                 // Switching to height-only sizing and setting Width explicitly fixes the width, so
@@ -128,11 +128,11 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         {
             // The template may lack the button, so hooking the click is skipped when it is not
             // found.
-            DependencyObject closeButton = GetTemplateChild("btnCollapse");
+            DependencyObject collapseButton = GetTemplateChild("btnCollapse");
 
-            if (closeButton != null)
+            if (collapseButton != null)
             {
-                Button button = closeButton as Button;
+                Button button = collapseButton as Button;
                 button.Click += btnCollapseClick;
             }
             base.OnApplyTemplate();
@@ -146,11 +146,11 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         {
             _startCollapsed = true;
 
-            DependencyObject closeButton = GetTemplateChild("btnCollapse");
+            DependencyObject collapseButton = GetTemplateChild("btnCollapse");
             Width = _widthCollapsed;
-            if (closeButton != null)
+            if (collapseButton != null)
             {
-                Button button = closeButton as Button;
+                Button button = collapseButton as Button;
                 var img = button.Content as VelreTia.Wpf.Styles.Controls.XamlImage;
                 
                 img.SetResourceReference(Control.TemplateProperty, "Icon_ArrowsRight");
