@@ -49,8 +49,7 @@ namespace VelreTia.Utilities.AppDomainUtils
             valueSubProductH82 = ConfigAppDomain.GetValue("ApplicationData_SubProductH82_HACK", valueSubProductH82);
             // C:\\Users\\username\\AppData\\Roaming\\
             string toolSubProductFolderName = Path.Combine(valueProductH82, valueSubProductH82);
-            string finalFolderPath = Path.Combine(applicationDataPath, toolSubProductFolderName);
-            return finalFolderPath;
+            return Path.Combine(applicationDataPath, toolSubProductFolderName);
         }
 
         /// <summary>
@@ -80,9 +79,8 @@ namespace VelreTia.Utilities.AppDomainUtils
             string applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productH82 = Resources.ApplicationData_ProductH82;
             string valueProductH82 = ConfigAppDomain.GetValue("ApplicationData_ProductH82", productH82);
-            string subProductH82 = toolName;
             // C:\\Users\\username\\AppData\\Roaming\\PelreLiaH82
-            string toolSubProductFolderName = Path.Combine(valueProductH82, subProductH82);
+            string toolSubProductFolderName = Path.Combine(valueProductH82, toolName);
             string finalFolderPath = Path.Combine(applicationDataPath, toolSubProductFolderName);
             if (createIfNotExist)
             {
@@ -100,13 +98,9 @@ namespace VelreTia.Utilities.AppDomainUtils
         {
             // C:\Users\username\AppData\Roaming\
             string applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string productH82 = t4rName;
-            string valueProductH82 = productH82;
-            string subProductH82 = toolWithVersionName;
             // C:\\Users\\username\\AppData\\Roaming\\PelreLiaH82
-            string toolSubProductFolderName = Path.Combine(valueProductH82, subProductH82);
-            string finalFolderPath = Path.Combine(applicationDataPath, toolSubProductFolderName);
-            return finalFolderPath;
+            string toolSubProductFolderName = Path.Combine(t4rName, toolWithVersionName);
+            return Path.Combine(applicationDataPath, toolSubProductFolderName);
         }
         public static string GetApplicationData()
         {
@@ -247,10 +241,9 @@ namespace VelreTia.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            string Folder1 = Folder;
             // C:\\Users\\username\\AppData\\Roaming\\PelreLiaH82\\Tools4RevitBidToolSettings.xml
             string sIsolatedStorageFileName;
-            if (!System.IO.Directory.Exists(Folder1 + "\\" + Path.GetDirectoryName(FileName)))
+            if (!System.IO.Directory.Exists(Folder + "\\" + Path.GetDirectoryName(FileName)))
             {
                 string[] FoldersName = FileName.Split('\\');
                 string currentFolder = Folder;
@@ -264,7 +257,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                     }
                 }
             }
-            sIsolatedStorageFileName = Folder1 + "\\" + FileName;
+            sIsolatedStorageFileName = Folder + "\\" + FileName;
             if (File.Exists(sIsolatedStorageFileName))
             {
                 int iCount;
@@ -546,11 +539,11 @@ namespace VelreTia.Utilities.AppDomainUtils
                     }
                     File.Delete(sIsolatedStorageFileName);
                 }
-                catch (UnauthorizedAccessException ex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -571,11 +564,11 @@ namespace VelreTia.Utilities.AppDomainUtils
                     }
                     File.Delete(sIsolatedStorageFileName);
                 }
-                catch (UnauthorizedAccessException ex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -606,11 +599,11 @@ namespace VelreTia.Utilities.AppDomainUtils
                     }
                     File.Delete(sIsolatedStorageFileName);
                 }
-                catch (UnauthorizedAccessException ex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -661,7 +654,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                 File.Copy(current, New, true);
                 File.Delete(current);
             }
-            catch (Exception exception)
+            catch (Exception)
             {
 
             }
@@ -712,7 +705,7 @@ namespace VelreTia.Utilities.AppDomainUtils
             {
                 File.Delete(fullPath);
             }
-            catch (Exception exception)
+            catch (Exception)
             {
 
             }

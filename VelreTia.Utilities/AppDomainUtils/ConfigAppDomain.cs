@@ -19,7 +19,7 @@ namespace VelreTia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH82.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH82.LibraryPathFull", "");
         }
         public static void SetComponentLibaryPath(string path)
         {
@@ -32,7 +32,7 @@ namespace VelreTia.Utilities.AppDomainUtils
         }
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH82.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH82.LibraryPath", "");
         }
         public static void SetComponentLibaryPathDomain(string path)
         {
@@ -47,7 +47,7 @@ namespace VelreTia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("VelreTia.Domain.LibraryPath", "").ToString();
+                return GetValue("VelreTia.Domain.LibraryPath", "");
             }
             catch
             { }
@@ -58,7 +58,7 @@ namespace VelreTia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             { }
@@ -140,7 +140,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                 VelreTia.ProgressBar.Progress.HideCancelButton();
                 SetValue("PelreLiaRevitBidExtentionsH82.ActiveFunction", "");
             }
-            catch(Exception exc)
+            catch(Exception)
             {
                 
         }
@@ -167,7 +167,7 @@ namespace VelreTia.Utilities.AppDomainUtils
         }
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH82.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH82.ComponentDisplayName", "");
         }
         public static void SetActiveFunction(string value)
         {
@@ -175,12 +175,12 @@ namespace VelreTia.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH82.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH82.ActiveFunction", "");
         }
         public static string GetComponentName()
         {
             // The default "tools4revit" is returned when no component name has been set.
-            return GetValue("PelreLiaRevitBidExtentionsH82.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH82.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -189,7 +189,7 @@ namespace VelreTia.Utilities.AppDomainUtils
         }
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH82.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH82.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -198,7 +198,7 @@ namespace VelreTia.Utilities.AppDomainUtils
         }
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH82.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH82.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
@@ -212,7 +212,7 @@ namespace VelreTia.Utilities.AppDomainUtils
                     VelreTia.Utilities.WebUtils.HttpLinkLauncher.OpenLink(helpUrl);
                 }
             }
-            catch (Exception exc) { }
+            catch (Exception) { }
         }
 
         public static string GetHelpUrl(string defaultValue = "")

@@ -55,7 +55,7 @@ namespace VelreTia.Wpf.Controls.Converters {
                 if (value is Window window)
                     window.Icon = img;
                 return img;
-            } catch (Exception ex) { }
+            } catch (Exception) { }
             // Reached only when the try block throws; the input value is then passed through
             // unchanged.
             return value;

@@ -110,7 +110,7 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms.Dimensions.SectionParrots
                     }
                 }
             }
-            catch (Exception exception)
+            catch (Exception)
             {
                 
             }

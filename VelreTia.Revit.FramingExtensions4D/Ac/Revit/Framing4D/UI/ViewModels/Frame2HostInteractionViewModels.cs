@@ -63,7 +63,7 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
             {
                 StrMaterialType = (StructuralMaterialType)structuralMaterialType;
             }
-            catch (Exception e)
+            catch (Exception)
             {
 
             }
