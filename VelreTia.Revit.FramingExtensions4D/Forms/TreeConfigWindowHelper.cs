@@ -20,26 +20,26 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
             // Each pack URI names a XAML resource inside this assembly; a missing or renamed file
             // makes loading fail at this line.
             var comboTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Dictionaries\\ComboBox.xaml", UriKind.RelativeOrAbsolute) };
-            var headerTempaltes = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Dictionaries\\HeaderTemplates.xaml", UriKind.RelativeOrAbsolute) };
+            var headerTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Dictionaries\\HeaderTemplates.xaml", UriKind.RelativeOrAbsolute) };
             var smartTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\Templates.xaml", UriKind.RelativeOrAbsolute) };
             var configTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\ConfigTemplates.xaml", UriKind.RelativeOrAbsolute) };
-            var configTemplates2 = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\View\\TabTemplates.xaml", UriKind.RelativeOrAbsolute) };
-            var configTemplates3 = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Classes\\Joins\\CustomFramingJoins\\ViewModel\\CustomJoinVmTabTemplates.xaml", UriKind.RelativeOrAbsolute) };
-            var configTemplates4 = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Classes\\Roof\\HipValley\\HipValleyConfigVmTabTemplates.xaml", UriKind.RelativeOrAbsolute) };
-            var configTemplates5 = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\FramingDimensioning\\UI\\Resources\\TemplateResources\\TabTemplates.xaml", UriKind.RelativeOrAbsolute) };
-            var configTemplates6 = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Classes\\CNC\\MarkingConfig\\Templates.xaml", UriKind.RelativeOrAbsolute) };
-            var configTemplates7 = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Classes\\Mark\\NumberingSetup\\View\\NumberingSetupTabTemplates.xaml", UriKind.RelativeOrAbsolute) };
+            var partTabTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\View\\TabTemplates.xaml", UriKind.RelativeOrAbsolute) };
+            var customJoinTabTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Classes\\Joins\\CustomFramingJoins\\ViewModel\\CustomJoinVmTabTemplates.xaml", UriKind.RelativeOrAbsolute) };
+            var hipValleyTabTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Classes\\Roof\\HipValley\\HipValleyConfigVmTabTemplates.xaml", UriKind.RelativeOrAbsolute) };
+            var dimensioningTabTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\FramingDimensioning\\UI\\Resources\\TemplateResources\\TabTemplates.xaml", UriKind.RelativeOrAbsolute) };
+            var markingTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Classes\\CNC\\MarkingConfig\\Templates.xaml", UriKind.RelativeOrAbsolute) };
+            var numberingSetupTabTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Classes\\Mark\\NumberingSetup\\View\\NumberingSetupTabTemplates.xaml", UriKind.RelativeOrAbsolute) };
             
             window.Resources.MergedDictionaries.Add(comboTemplates);
-            window.Resources.MergedDictionaries.Add(headerTempaltes);
+            window.Resources.MergedDictionaries.Add(headerTemplates);
             window.Resources.MergedDictionaries.Add(smartTemplates);
             window.Resources.MergedDictionaries.Add(configTemplates);
-            window.Resources.MergedDictionaries.Add(configTemplates2);
-            window.Resources.MergedDictionaries.Add(configTemplates3);
-            window.Resources.MergedDictionaries.Add(configTemplates4);
-            window.Resources.MergedDictionaries.Add(configTemplates5);
-            window.Resources.MergedDictionaries.Add(configTemplates6);
-            window.Resources.MergedDictionaries.Add(configTemplates7);
+            window.Resources.MergedDictionaries.Add(partTabTemplates);
+            window.Resources.MergedDictionaries.Add(customJoinTabTemplates);
+            window.Resources.MergedDictionaries.Add(hipValleyTabTemplates);
+            window.Resources.MergedDictionaries.Add(dimensioningTabTemplates);
+            window.Resources.MergedDictionaries.Add(markingTemplates);
+            window.Resources.MergedDictionaries.Add(numberingSetupTabTemplates);
         }
 
         /// <summary>
@@ -48,8 +48,8 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
         /// </summary>
         public static void SetTrussNumberingTemplateDictionaries(TreeConfigMainWindow window)
         {
-            var configTemplates8 = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\TrussRT\\TrussMemberMark\\View\\TrussMemberMarkTabTemplates.xaml", UriKind.RelativeOrAbsolute) };
-            window.Resources.MergedDictionaries.Add(configTemplates8);
+            var trussMemberMarkTabTemplates = new ResourceDictionary { Source = new Uri("pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\TrussRT\\TrussMemberMark\\View\\TrussMemberMarkTabTemplates.xaml", UriKind.RelativeOrAbsolute) };
+            window.Resources.MergedDictionaries.Add(trussMemberMarkTabTemplates);
         }
     }
 }

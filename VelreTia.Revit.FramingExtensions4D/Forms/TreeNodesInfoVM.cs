@@ -1187,14 +1187,14 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
                               prov.TAG != "JoinedTrimmerCustomType")
                               {
                                  var defValue = GetTabName(Ct, prov.TAG, prov.GroupName, prov.StudsType, mt);
-                                 if (prov is NoggingInfoVM tP)
+                                 if (prov is NoggingInfoVM nogging)
                                  {
                                     // The index suffix keeps repeated nogging rows distinct.
-                                    prov.DisplayName = defValue + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(tP.Index);
+                                    prov.DisplayName = defValue + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nogging.Index);
                                  }
-                                 else if (prov is NoggingBlockVm tPp)
+                                 else if (prov is NoggingBlockVm noggingBlock)
                                  {
-                                    prov.DisplayName = defValue + tPp.GetIndexString();
+                                    prov.DisplayName = defValue + noggingBlock.GetIndexString();
                                  }
                                  else
                                  {
@@ -1205,29 +1205,29 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
                               // Double-tab opening providers keep nested providers inside
                               // ObservableCollectionEx rule values. These get the same renaming,
                               // except the custom header/sill and custom display-name entries.
-                              if (prov is DoubleTabOpeningRuleParameterProviderBase p)
+                              if (prov is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                               {
                                  try
                                  {
-                                    foreach (var rp in p.RuleParameters)
+                                    foreach (var ruleParameter in doubleTabProvider.RuleParameters)
                                     {
-                                       if (rp.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> dp)
+                                       if (ruleParameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> nestedProviders)
                                        {
-                                          if (dp != null)
+                                          if (nestedProviders != null)
                                           {
-                                             foreach (var inProv in dp)
+                                             foreach (var inProv in nestedProviders)
                                              {
                                                 if (inProv != null)
                                                 {
                                                    if (inProv.TAG == "CustomHeaderSill" || inProv.TAG == "CustomDisplayName" ) continue;
                                                    var defInValue = GetTabName(Ct, inProv.TAG, inProv.GroupName, inProv.StudsType, mt);
-                                                   if (inProv is NoggingInfoVM tPi)
+                                                   if (inProv is NoggingInfoVM innerNogging)
                                                    {
-                                                      inProv.DisplayName = defInValue + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(tPi.Index);
+                                                      inProv.DisplayName = defInValue + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(innerNogging.Index);
                                                    }
-                                                   else if (inProv is NoggingBlockVm tPpi)
+                                                   else if (inProv is NoggingBlockVm innerNoggingBlock)
                                                    {
-                                                      inProv.DisplayName = defInValue + tPpi.GetIndexString();
+                                                      inProv.DisplayName = defInValue + innerNoggingBlock.GetIndexString();
                                                    }
                                                    else
                                                    {

@@ -133,17 +133,17 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
         private void TestInit()
         {
 
-            CommonDimensioningInViewTabProvider cdview = new CommonDimensioningInViewTabProvider();
+            CommonDimensioningInViewTabProvider commonDimensioningInView = new CommonDimensioningInViewTabProvider();
 
-            DimensioningRulesTabProvider drv = new DimensioningRulesTabProvider();
+            DimensioningRulesTabProvider dimensioningRules = new DimensioningRulesTabProvider();
 
-            NonStandartCutsTabProvider nscp = new NonStandartCutsTabProvider();
+            NonStandartCutsTabProvider nonStandartCuts = new NonStandartCutsTabProvider();
 
-            StandartCutsTabProvider scp = new StandartCutsTabProvider();
+            StandartCutsTabProvider standartCuts = new StandartCutsTabProvider();
 
             OpeningsTabProvider openings = new OpeningsTabProvider();
 
-            MeSlitOnEqualityTabProvider msoe = new MeSlitOnEqualityTabProvider();
+            MeSlitOnEqualityTabProvider meSlitOnEquality = new MeSlitOnEqualityTabProvider();
 
 
 
@@ -151,26 +151,26 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
             string p0name = "Main Element Geometry";
 
             ObservableCollectionEx <ITreeViewTabProvider> providers = new ObservableCollectionEx<ITreeViewTabProvider>();
-            providers.Add(cdview);
+            providers.Add(commonDimensioningInView);
             
-            providers.Add(drv);
-            providers.Add(nscp);
-            providers.Add(scp);
+            providers.Add(dimensioningRules);
+            providers.Add(nonStandartCuts);
+            providers.Add(standartCuts);
             providers.Add(openings);
-            providers.Add(msoe);
+            providers.Add(meSlitOnEquality);
             // The third argument is the node tag, distinct from the display name.
             TreeViewNodeProvider p0 = new TreeViewNodeProvider(p0name,providers , "MainElementGeometry");
             p0.ImageResourceName= "pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
 
 
 
-            SmartDimensioningTabProvider cwj = new SmartDimensioningTabProvider();
+            SmartDimensioningTabProvider smartDimensioning = new SmartDimensioningTabProvider();
 
  
             string p1name = "Smart Dimensions";
 
             ObservableCollectionEx<ITreeViewTabProvider> providers2 = new ObservableCollectionEx<ITreeViewTabProvider>();
-            providers2.Add(cwj);
+            providers2.Add(smartDimensioning);
  
             TreeViewNodeProvider p1 = new TreeViewNodeProvider(p1name, providers2, "SmartDimensions");
             p1.ImageResourceName = "pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
@@ -182,11 +182,11 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
 
 
 
-            DimensionPriorityTabProvider dpvvv = new DimensionPriorityTabProvider();
+            DimensionPriorityTabProvider dimensionPriority = new DimensionPriorityTabProvider();
             string p2name = "Dimensioning Priority & Notes";
 
             ObservableCollectionEx<ITreeViewTabProvider> providers3 = new ObservableCollectionEx<ITreeViewTabProvider>();
-            providers3.Add(dpvvv);
+            providers3.Add(dimensionPriority);
 
             TreeViewNodeProvider p2 = new TreeViewNodeProvider(p2name, providers3, "DimPriority");
             p2.ImageResourceName = "pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
@@ -194,11 +194,11 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
             this.TreeNodes.Add(p2);
 
 
-            NotePositioningTabProvider npvvv = new NotePositioningTabProvider();
+            NotePositioningTabProvider notePositioning = new NotePositioningTabProvider();
             string p3name = "Note Positioning";
 
             ObservableCollectionEx<ITreeViewTabProvider> providers4 = new ObservableCollectionEx<ITreeViewTabProvider>();
-            providers4.Add(npvvv);
+            providers4.Add(notePositioning);
 
             TreeViewNodeProvider p3 = new TreeViewNodeProvider(p3name, providers4, "DimPriority");
             p3.ImageResourceName = "pack://application:,,,/VelreTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
@@ -265,9 +265,9 @@ namespace VelreTia.Revit.FramingExtensions4D.Forms
                     // Find returns only the first selected item. With none selected, or an item
                     // type not listed, the name stays "DimensionPrioritySide", the same image the
                     // constructor sets.
-                    var temp = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected == true);
-                    if(temp!=null)
-                    switch (temp.Item)
+                    var selectedPriority = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected == true);
+                    if(selectedPriority!=null)
+                    switch (selectedPriority.Item)
                     {
                             // The suffix is appended to the base name, e.g. a selected WindowSill
                             // gives "DimensionPrioritySideWS.png".
