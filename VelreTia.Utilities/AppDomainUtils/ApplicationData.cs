@@ -303,8 +303,7 @@ namespace VelreTia.Utilities.AppDomainUtils
         {
             // C:\Users\username\AppData\Roaming\
             string productH82 = Resources.ApplicationData_ProductH82;
-            string valueProductH82 = ConfigAppDomain.GetValue("ApplicationData_ProductH82", productH82);
-            return valueProductH82;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductH82", productH82);
         }
 
         /// <summary>
